@@ -1,0 +1,9 @@
+namespace Source
+{
+	using Relative;
+
+	public interface IProvider
+	{
+		Relation GetRelation();
+	}
+}

@@ -1,0 +1,9 @@
+namespace Util
+{
+	public interface List : System.Collections.IEnumerable
+	{
+		void add(object o);
+
+		Iterator iterator();
+	}
+}
