@@ -15,7 +15,7 @@ namespace Source.Collector
             int ret = -1;
             if (ValidateLenovoSignature(name))
             {
-                Process app = Process.Start(new ProcessStartInfo(name, path));
+                using Process app = Process.Start(new ProcessStartInfo(name, path));
                 app.WaitForExit();
                 ret = app.ExitCode;
             }
