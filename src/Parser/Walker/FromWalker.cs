@@ -45,7 +45,7 @@ namespace Parser.Walker
 
 		}
 
-		private static MetaData xmMetaData(List relations)
+		private static MetaData mergeMetaData(List relations)
 		{
 			System.Collections.Hashtable map = new System.Collections.Hashtable(CaseInsensitiveHashCodeProvider.Default, 
 				CaseInsensitiveComparer.Default);
@@ -64,11 +64,11 @@ namespace Parser.Walker
 			return new MetaData(map);
 		}
 
-		private Relation xmRelation(List relations)
+		private Relation joinRelations(List relations)
 		{
             // Metadata and result sets walk relations in the same order, so column indices match
             // the result-set order.
-            MetaData m = xmMetaData(relations);
+            MetaData m = mergeMetaData(relations);
             List rs = new ArrayList();
 
             Iterator iter = relations.iterator();
@@ -81,7 +81,7 @@ namespace Parser.Walker
             return new Relation(new TupleList(m, rs));
 		}
 
-		private Relation mutil(List tables)
+		private Relation joinTables(List tables)
 		{
 			List relations = new LinkedList();
 
@@ -101,7 +101,7 @@ namespace Parser.Walker
 				}
 			}
 
-			return xmRelation(relations);
+			return joinRelations(relations);
 		}
 
 		public Relation from(AST tree)
@@ -117,7 +117,7 @@ namespace Parser.Walker
                 tree = tree.getNextSibling();
             }
 
-            Relation r = mutil(tables);
+            Relation r = joinTables(tables);
 
 			return r;
 		}
