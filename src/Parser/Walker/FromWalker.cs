@@ -1,6 +1,5 @@
 namespace Parser.Walker
 {
-	using System;
 	using Relative;
 	using Util;
 	using Source;
@@ -8,8 +7,6 @@ namespace Parser.Walker
 	using AST = antlr.collections.AST;
 	using CaseInsensitiveComparer = System.Collections.CaseInsensitiveComparer;
 	using CaseInsensitiveHashCodeProvider = System.Collections.CaseInsensitiveHashCodeProvider;
-	using Console = System.Console;
-	using IEnumerator = System.Collections.IEnumerator;
 	
 	internal class FromWalker
 	{
@@ -40,7 +37,7 @@ namespace Parser.Walker
 
 				// Indices follow insertion order across all relations. With tables of 2 and 3
 				// columns, the second table's columns get 2 to 4.
-				map.Add(m.getName(i), new HeadInfo(m.getName(i), m.GetColumnType(i), map.Count));
+				map.Add(name, new HeadInfo(name, m.GetColumnType(i), map.Count));
 			}
 
 		}
@@ -117,9 +114,7 @@ namespace Parser.Walker
                 tree = tree.getNextSibling();
             }
 
-            Relation r = joinTables(tables);
-
-			return r;
+            return joinTables(tables);
 		}
 	}
 }
